@@ -278,7 +278,7 @@ namespace neta
             m_settings._save_SelectedTab = this.tabControl.SelectedIndex;
             m_settings._save_CursorPos = this.tbMemo.SelectionStart;
             m_settings._save_CursorPosSelected = this.tbMemo.SelectionLength;
-            m_settings._save_Memo = this.tbMemo.Text + Environment.NewLine + DateTime.Now.ToString("MM/dd(ddd) HH:mm") + Environment.NewLine;
+            m_settings._save_Memo = this.tbMemo.Text + (m_settings.AddDate2Memo ? Environment.NewLine + DateTime.Now.ToString("MM/dd(ddd) HH:mm") + Environment.NewLine : "");
             m_settings._save_WorkDate = String.Empty;
             foreach (DateTime d in this.monthCalendar.BoldedDates) {
                 m_settings._save_WorkDate += d.ToString("yyMMdd,");
@@ -336,7 +336,7 @@ namespace neta
             this.splitContainerMain.BackColor = ColorTranslator.FromHtml(m_settings.BackgroundColor);
 
             if (m_settings.Chack2Calender ) {       // カレンタにチェックを入れる
-                this.monthCalendar.AddBoldedDate(new DateTime(2011, 8, 2));
+                this.monthCalendar.AddBoldedDate(DateTime.Today);
 
                 string days = m_settings._save_WorkDate;
                 foreach (string day in days.Split(',')) {

@@ -172,7 +172,7 @@ namespace neta
 		/// <summary>
 		/// 設定クラス
 		/// </summary>
-		private neta.clsOptions m_settings;
+		private clsOptions m_settings;
 		private System.Windows.Forms.Button btnAllInit;
 		private System.Windows.Forms.Label label10;
 
@@ -893,7 +893,7 @@ namespace neta
 		/// コンストラクタ
 		/// </summary>
 		/// <param name="settings"></param>
-		public dlgOptions(neta.clsOptions settings)
+		public dlgOptions(clsOptions settings)
 		{
 			//
 			// Windows フォーム デザイナ サポートに必要です。
