@@ -352,6 +352,7 @@ public class NetaTests : IDisposable
                 f.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = wav;
                 f.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
             });
+            Field<OpenFileDialog>(dlg, "openFileDialog").InitialDirectory = Path.GetTempPath();
             Field<Button>(dlg, "btnCloseSoundPath").PerformClick();
             Assert.Equal(wav, Field<TextBox>(dlg, "tbCloseSoundPath").Text);
             Field<Button>(dlg, "btnOK").PerformClick();
