@@ -270,16 +270,19 @@ namespace neta
                 sound.Play();
             }
 
-            m_settings._save_WindowX = this.Location.X;
-            m_settings._save_WindowY = this.Location.Y;
-            m_settings._save_WindowWidth = this.Size.Width;
-            m_settings._save_WindowHeight = this.Size.Height;
-            m_settings._save_SplitDist = this.splitContainerMain.SplitterDistance;
+            if( this.WindowState != FormWindowState.Minimized ) {      // 最小化中の位置とサイズは保存しない
+                m_settings._save_WindowX = this.Location.X;
+                m_settings._save_WindowY = this.Location.Y;
+                m_settings._save_WindowWidth = this.Size.Width;
+                m_settings._save_WindowHeight = this.Size.Height;
+                m_settings._save_SplitDist = this.splitContainerMain.SplitterDistance;
+            }
             m_settings._save_SelectedTab = this.tabControl.SelectedIndex;
             m_settings._save_CursorPos = this.tbMemo.SelectionStart;
             m_settings._save_CursorPosSelected = this.tbMemo.SelectionLength;
             m_settings._save_Memo = this.tbMemo.Text + (m_settings.AddDate2Memo ? Environment.NewLine + DateTime.Now.ToString("MM/dd(ddd) HH:mm") + Environment.NewLine : "");
-            m_settings._save_WorkDate = String.Empty;
+            if (m_settings.Chack2Calender)              // 印を付けない設定では、前の印を残す
+                m_settings._save_WorkDate = String.Empty;
             foreach (DateTime d in this.monthCalendar.BoldedDates) {
                 m_settings._save_WorkDate += d.ToString("yyMMdd,");
             }
@@ -439,8 +442,8 @@ namespace neta
         {
             bool bLocale = false;
             System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.CurrentCulture;
-            if (ci.Name.IndexOf("ko-KR") > 0)       bLocale = true;
-            if (ci.Name.IndexOf("zh-") > 0) {
+            if (ci.Name.IndexOf("ko-KR") >= 0)      bLocale = true;
+            if (ci.Name.IndexOf("zh-") >= 0) {
                 if (ci.Name.IndexOf("zh-TW") != 0)  bLocale = true;
             }
             return bLocale;

@@ -1168,7 +1168,7 @@ namespace neta
 		/// <param name="e"></param>
 		private void btnInfo_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start(" http://blog.developer.example/?page_id=707");
+			System.Diagnostics.Process.Start("http://blog.developer.example/?page_id=707");
 		}
 		#endregion
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -215,10 +216,13 @@ public class NetaTests : IDisposable
     {
         DateTime before = new DateTime(2026, 1, 2);
         m_settings._save_WorkDate = "260102,";
-        Assert.Empty(Field<MonthCalendar>(Open(), "monthCalendar").BoldedDates);  // 印を付けない設定
+        clsView view = Open();
+        Assert.Empty(Field<MonthCalendar>(view, "monthCalendar").BoldedDates);  // 印を付けない設定
+        view.Close();
+        Assert.Equal("260102,", m_settings._save_WorkDate);                       // 前の印は残る
 
         m_settings.Chack2Calender = true;
-        clsView view = Open();
+        view = Open();
         Assert.Equal(new[] { DateTime.Today, before }, Field<MonthCalendar>(view, "monthCalendar").BoldedDates.OrderByDescending(d => d));
         view.Close();
         Assert.Equal(new[] { DateTime.Today.ToString("yyMMdd"), "260102", "" }, m_settings._save_WorkDate.Split(',').OrderByDescending(d => d));
@@ -246,6 +250,14 @@ public class NetaTests : IDisposable
         view = Open();
         Assert.False(Field<Timer>(view, "timer").Enabled);
         Assert.True(Field<TabControl>(view, "tabControl").TabPages[1].Controls[0].ContainsFocus);     // タブ内
+
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("ko-KR");
+        try {
+            Assert.True(Field<bool>(Open(), "m_Locale"));       // 外国
+        } finally {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]
