@@ -7,18 +7,18 @@ namespace neta
     [InsertableContentSource("ネタ帖之助")]
     public class neta : ContentSource
     {
-        private clsOptions m_defaultsettings = null;
+        private clsOptions m_settings = null;
 
         public override void Initialize(IProperties pluginOptions)
         {
             base.Initialize(pluginOptions);
-            m_defaultsettings = new clsOptions(pluginOptions);
+            m_settings = new clsOptions(pluginOptions);
         }
 
         public override DialogResult CreateContent(IWin32Window dialogOwner, ref string content)
         {
             clsView clsview = new clsView();           // フォームを作成し、表示する
-            clsview.m_settings = m_defaultsettings;
+            clsview.m_settings = m_settings;
             clsview.Show();
             return (DialogResult.OK);                  // ブラウザの表示を許可する          
         }

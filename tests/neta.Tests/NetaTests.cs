@@ -100,7 +100,7 @@ public class NetaTests : IDisposable
         Assert.NotNull(m_host.btnInsert.Image);
         Assert.True(m_host.btnOptions.Enabled);
 
-        clsOptions own = Field<clsOptions>(m_host.m_plugin, "m_defaultsettings");   // Initialize で作られた設定
+        clsOptions own = Field<clsOptions>(m_host.m_plugin, "m_settings");   // Initialize で作られた設定
         Assert.Same(m_host.m_options, Field<IProperties>(own, "m_properties"));
         Assert.Equal(2, own.TabPosition);               // 既定値
         Assert.Equal("#FFFACD", own.MemoBackgroundColor);
