@@ -1081,8 +1081,7 @@ namespace neta
 			System.Windows.Forms.DialogResult res = this.colorDialog.ShowDialog();
 			if (res == System.Windows.Forms.DialogResult.OK)
 			{
-				System.Drawing.Color c = this.colorDialog.Color;
-				this.pbMemoBGColor.BackColor = c;
+				this.pbMemoBGColor.BackColor = this.colorDialog.Color;
 			}
 		}
 
@@ -1097,8 +1096,7 @@ namespace neta
 			System.Windows.Forms.DialogResult res = this.colorDialog.ShowDialog();
 			if (res == System.Windows.Forms.DialogResult.OK)
 			{
-				System.Drawing.Color c = this.colorDialog.Color;
-				this.pbWinBGColor.BackColor = c;
+				this.pbWinBGColor.BackColor = this.colorDialog.Color;
 			}
 		}
 

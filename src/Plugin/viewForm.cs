@@ -341,8 +341,7 @@ namespace neta
             if (m_settings.Chack2Calender ) {       // カレンタにチェックを入れる
                 this.monthCalendar.AddBoldedDate(DateTime.Today);
 
-                string days = m_settings._save_WorkDate;
-                foreach (string day in days.Split(',')) {
+                foreach (string day in m_settings._save_WorkDate.Split(',')) {
                     try {
                         DateTime dt = new DateTime(int.Parse("20" + day.Substring(0, 2)), int.Parse(day.Substring(2, 2)), int.Parse(day.Substring(4, 2)));
                         this.monthCalendar.AddBoldedDate(dt);
