@@ -160,7 +160,7 @@ namespace neta
 		private System.Windows.Forms.ColorDialog colorDialog;
 		private System.Windows.Forms.PictureBox pbMemoBGColor;
 		private System.Windows.Forms.PictureBox pbWinBGColor;
-		private System.Windows.Forms.Button btnBGColorPath;
+		private System.Windows.Forms.Button btnBGPath;
 		private System.Windows.Forms.TextBox tbBGImagePath;
 		private System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Label label8;
@@ -226,7 +226,7 @@ namespace neta
 			this.label9 = new System.Windows.Forms.Label();
 			this.cbOpacity = new System.Windows.Forms.CheckBox();
 			this.btnWinBGColor = new System.Windows.Forms.Button();
-			this.btnBGColorPath = new System.Windows.Forms.Button();
+			this.btnBGPath = new System.Windows.Forms.Button();
 			this.tbBGImagePath = new System.Windows.Forms.TextBox();
 			this.label7 = new System.Windows.Forms.Label();
 			this.pbWinBGColor = new System.Windows.Forms.PictureBox();
@@ -516,7 +516,7 @@ namespace neta
 			// 
 			this.groupBox2.Controls.Add(this.label9);
 			this.groupBox2.Controls.Add(this.cbOpacity);
-			this.groupBox2.Controls.Add(this.btnBGColorPath);
+			this.groupBox2.Controls.Add(this.btnBGPath);
 			this.groupBox2.Controls.Add(this.tbBGImagePath);
 			this.groupBox2.Controls.Add(this.label7);
 			this.groupBox2.Controls.Add(this.pbWinBGColor);
@@ -586,19 +586,19 @@ namespace neta
 			this.btnWinBGColor.UseVisualStyleBackColor = true;
 			this.btnWinBGColor.Click += new System.EventHandler(this.btnWinBGColor_Click);
 			// 
-			// btnBGColorPath
+			// btnBGPath
 			// 
-			this.btnBGColorPath.Enabled = false;
-			this.btnBGColorPath.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.btnBGColorPath.Location = new System.Drawing.Point(489, 203);
-			this.btnBGColorPath.Name = "btnBGColorPath";
-			this.btnBGColorPath.Size = new System.Drawing.Size(75, 23);
-			this.btnBGColorPath.TabIndex = 18;
-			this.btnBGColorPath.Text = "参照(&I)...";
-			this.toolTip.SetToolTip(this.btnBGColorPath, "背景画像ファイルを選択します");
-			this.btnBGColorPath.UseVisualStyleBackColor = true;
-			this.btnBGColorPath.Visible = false;
-			this.btnBGColorPath.Click += new System.EventHandler(this.btnBGColorPath_Click);
+			this.btnBGPath.Enabled = false;
+			this.btnBGPath.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.btnBGPath.Location = new System.Drawing.Point(489, 203);
+			this.btnBGPath.Name = "btnBGPath";
+			this.btnBGPath.Size = new System.Drawing.Size(75, 23);
+			this.btnBGPath.TabIndex = 18;
+			this.btnBGPath.Text = "参照(&I)...";
+			this.toolTip.SetToolTip(this.btnBGPath, "背景画像ファイルを選択します");
+			this.btnBGPath.UseVisualStyleBackColor = true;
+			this.btnBGPath.Visible = false;
+			this.btnBGPath.Click += new System.EventHandler(this.btnBGPath_Click);
 			// 
 			// tbBGImagePath
 			// 
@@ -1027,7 +1027,7 @@ namespace neta
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void btnBGColorPath_Click(object sender, System.EventArgs e)
+		private void btnBGPath_Click(object sender, System.EventArgs e)
 		{
 			this.openFileDialog.Title = "ウィンドウの背景画像ファイルを指定してください";
 			this.openFileDialog.Filter = "ビットマップ(*.bmp)|*.bmp";
